@@ -127,7 +127,7 @@ namespace PriraRex {
     /// <summary>
     ///Provides the ability to Add and Remove the event handlers for interface "_IacThumbnailCtrlEvents"
     /// </summary>
-    internal sealed class _IacThumbnailCtrlEvents_EventProvider : PriraRex._IacThumbnailCtrlEvents_Event, System.IDisposable {
+    internal sealed partial class _IacThumbnailCtrlEvents_EventProvider : PriraRex._IacThumbnailCtrlEvents_Event, System.IDisposable {
         
         /// <summary>
         /// Set once in the constructor and kept, so Init can run again after the connection point
@@ -570,7 +570,7 @@ namespace PriraRex {
     /// <summary>
     ///Provides the ability to Add and Remove the event handlers for interface "_IacPropCtrlEvents"
     /// </summary>
-    internal sealed class _IacPropCtrlEvents_EventProvider : PriraRex._IacPropCtrlEvents_Event, System.IDisposable {
+    internal sealed partial class _IacPropCtrlEvents_EventProvider : PriraRex._IacPropCtrlEvents_Event, System.IDisposable {
         
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         
@@ -764,71 +764,6 @@ namespace PriraRex {
         /// </summary>
         public void Dispose() {
             System.GC.SuppressFinalize(this);
-        }
-    }
-    
-    /// <summary>
-    /// Sink for the layers control's events; each instance carries one delegate and the others stay
-    /// null.
-    /// </summary>
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class _IacLayersCtrlEvents_SinkHelper : _IacLayersCtrlEvents {
-        
-        /// <summary>
-        ///LayerActivated
-        /// </summary>
-        public _IacLayersCtrlEvents_LayerActivatedEventHandler m_LayerActivatedDelegate;
-        
-        /// <summary>
-        ///ShowMessage
-        /// </summary>
-        public _IacLayersCtrlEvents_ShowMessageEventHandler m_ShowMessageDelegate;
-        
-        /// <summary>
-        ///ContextSensitiveMenu
-        /// </summary>
-        public _IacLayersCtrlEvents_ContextSensitiveMenuEventHandler m_ContextSensitiveMenuDelegate;
-        
-        /// <summary>
-        ///Registration Cookie
-        /// </summary>
-        public int m_dwCookie;
-        
-        /// <summary>
-        /// pResult keeps the control's value when no handler is attached.
-        /// </summary>
-        public void LayerActivated(ref int pResult) {
-            if ((m_LayerActivatedDelegate != null)) {
-                m_LayerActivatedDelegate(ref pResult);
-                return;
-            }
-        }
-        
-        /// <summary>
-        /// The enum value is forwarded as received; pResult is unchanged without a handler.
-        /// </summary>
-        public void ShowMessage(PriraRex.acLayersCtrlShowMsgConsts p_WPARAM, ref int pResult) {
-            if ((m_ShowMessageDelegate != null)) {
-                m_ShowMessageDelegate(p_WPARAM, ref pResult);
-                return;
-            }
-        }
-        
-        public void ContextSensitiveMenu(int idButton, int flags, ref int pResult) {
-            if ((m_ContextSensitiveMenuDelegate != null)) {
-                m_ContextSensitiveMenuDelegate(idButton, flags, ref pResult);
-                return;
-            }
-        }
-        /// <summary>
-        /// The cookie stays 0 until a provider stores the value from Advise.
-        /// </summary>
-        internal _IacLayersCtrlEvents_SinkHelper() {
-            this.m_dwCookie = 0;
-            this.m_LayerActivatedDelegate = null;
-            this.m_ShowMessageDelegate = null;
-            this.m_ContextSensitiveMenuDelegate = null;
         }
     }
 }

@@ -110,16 +110,6 @@ namespace PriraRex
     public delegate void _IacThumbnailCtrlEvents_ContextSensitiveMenuEventHandler([InAttribute()] int xPos, [InAttribute()] int yPos, [InAttribute()] [OutAttribute()] ref int Continue);
     
     /// <summary>
-    /// Layer events have no sink interface in this file, yet the delegates still have to follow the
-    /// same ref-parameter shape as the control's event signature.
-    /// </summary>
-    [ComVisibleAttribute(false)]
-    public delegate void _IacLayersCtrlEvents_LayerActivatedEventHandler([InAttribute()] [OutAttribute()] ref int Continue);
-    
-    [ComVisibleAttribute(false)]
-    public delegate void _IacLayersCtrlEvents_ShowMessageEventHandler([InAttribute()] [ComAliasNameAttribute("PriraRex.acLayersCtrlShowMsgConsts")] acLayersCtrlShowMsgConsts message, [InAttribute()] [OutAttribute()] ref int ShowDefault);
-    
-    /// <summary>
     /// ClassInterface(0) means no class interface is generated, so callers go through the
     /// implemented interfaces. The Guid is the CLSID used for activation and must not change.
     /// </summary>
@@ -250,6 +240,8 @@ public class acBookmarkCtrlClass : IacBookmarkCtrl, acBookmarkCtrl, _IacBookmark
     
     [DispIdAttribute(8), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void CollapseAll();
+    
+    public virtual extern event _IacBookmarkCtrlEvents_SizeToZeroEventHandler SizeToZero;
 }
 
 [TypeLibTypeAttribute(((short)(2)))]
@@ -261,6 +253,12 @@ public class acPropCtrlClass : IacPropCtrl, acPropCtrl, _IacPropCtrlEvents_Event
     
     [DispIdAttribute(4), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern int Closing();
+    
+    public virtual extern event _IacPropCtrlEvents_OpeningChildDialogEventHandler OpeningChildDialog;
+    
+    public virtual extern event _IacPropCtrlEvents_ClosingChildDialogEventHandler ClosingChildDialog;
+    
+    public virtual extern event _IacPropCtrlEvents_SelectedObjectChangedEventHandler SelectedObjectChanged;
 }
 
 [TypeLibTypeAttribute(((short)(2)))]
@@ -287,6 +285,18 @@ public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumb
     /// </summary>
     [DispIdAttribute(0xa), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void SettingsChange([In()] int enabled, [In()] [ComAliasName("PriraRex.acThumbnailCtrlSettings")] acThumbnailCtrlSettings settingsToChange);
+    
+    public virtual extern event _IacThumbnailCtrlEvents_ThumbActivatedEventHandler ThumbActivated;
+    
+    public virtual extern event _IacThumbnailCtrlEvents_DeleteSelectedPagesEventHandler DeleteSelectedPages;
+    
+    public virtual extern event _IacThumbnailCtrlEvents_ThumbSelectedEventHandler ThumbSelected;
+    
+    public virtual extern event _IacThumbnailCtrlEvents_ShowMessageEventHandler ShowMessage;
+    
+    public virtual extern event _IacThumbnailCtrlEvents_ProcessingProgressEventHandler ProcessingProgress;
+    
+    public virtual extern event _IacThumbnailCtrlEvents_ContextSensitiveMenuEventHandler ContextSensitiveMenu;
 }
 
 [ClassInterfaceAttribute(((short)(0)))]
@@ -310,6 +320,12 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     
     [DispIdAttribute(9), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void LayerProperties();
+    
+    public virtual extern event _IacLayersCtrlEvents_LayerActivatedEventHandler LayerActivated;
+    
+    public virtual extern event _IacLayersCtrlEvents_ShowMessageEventHandler ShowMessage;
+    
+    public virtual extern event _IacLayersCtrlEvents_ContextSensitiveMenuEventHandler ContextSensitiveMenu;
 }
 
 [GuidAttribute("F7C96B43-3F7A-403B-87CA-646D629C45BA")]
