@@ -20,6 +20,7 @@ namespace Example
             Layers(host);
             PropertiesControl();
             StatusBar(host);
+            Dialogs(host);
         }
 
         /// <summary>
@@ -239,6 +240,66 @@ namespace Example
             Console.WriteLine("Initialize(host): status bar keeps the host: " + ReferenceEquals(bar.Host, host));
             status.Reset();
             Console.WriteLine("Reset: status bar keeps a host: " + (bar.Host != null));
+        }
+
+        private static void Dialogs(HostControl host)
+        {
+            const int owner = 0x2A0C;
+            Console.WriteLine("== Properties dialog");
+            acPropertiesDlg properties = new acPropertiesDlg();
+            PropertiesDlg propertiesDialog = Server.StandIn<PropertiesDlg>(properties);
+            properties.InitObjectList();
+            properties.AddObject("Page 1");
+            properties.AddObject("Annotation 3");
+            properties.AddObject(null);
+            Console.WriteLine("AddObject(\"Page 1\"), (\"Annotation 3\"), (null): object list ["
+                + string.Join(", ", propertiesDialog.Objects.ConvertAll(name => name ?? "null")) + "]");
+            properties.DoModal(owner);
+            properties.DoModeless((long)owner);
+            Console.WriteLine("DoModal(int), DoModeless(long): shown " + string.Join(", ", propertiesDialog.Shown)
+                + "; last owner " + propertiesDialog.Owner + " as " + propertiesDialog.Owner.GetType().Name);
+            properties.InitObjectList();
+            Console.WriteLine("InitObjectList: " + propertiesDialog.Objects.Count + " objects");
+
+            Console.WriteLine("== Document settings dialog");
+            acDocSettingsDlg settings = new acDocSettingsDlg();
+            DocSettingsDlg settingsDialog = Server.StandIn<DocSettingsDlg>(settings);
+            settings.Initialize(host);
+            settings.DoModal(owner);
+            Console.WriteLine("Initialize(host), DoModal(" + owner + "): keeps the host: " + ReferenceEquals(settingsDialog.Host, host)
+                + "; shown " + string.Join(", ", settingsDialog.Shown) + " with owner " + settingsDialog.Owner);
+
+            Console.WriteLine("== Grid units dialog");
+            acGridUnitsDlg gridUnits = new acGridUnitsDlg();
+            gridUnits.DoModal();
+            Console.WriteLine("DoModal: shown " + string.Join(", ", Server.StandIn<GridUnitsDlg>(gridUnits).Shown));
+
+            Console.WriteLine("== Plug-in UI dialogs");
+            acPluginUIDialogs plugins = new acPluginUIDialogs();
+            PluginUIDialogs pluginDialogs = Server.StandIn<PluginUIDialogs>(plugins);
+            plugins.DoDialog(acPluginUIDialogsCommands.acAutoBookmarks);
+            object data = "pages 1-3";
+            Console.WriteLine("DoDialogEx(acAddPageNumbers, \"pages 1-3\") returns "
+                + plugins.DoDialogEx(acPluginUIDialogsCommands.acAddPageNumbers, ref data));
+            int window = 0;
+            object watermark = "DRAFT";
+            Console.WriteLine("ShowWindow(acAddWatermarks, \"DRAFT\") returns "
+                + plugins.ShowWindow(acPluginUIDialogsCommands.acAddWatermarks, ref window, ref watermark)
+                + " with window handle " + window + "; open windows " + pluginDialogs.OpenWindows);
+            try
+            {
+                plugins.EndWindow(acPluginUIDialogsCommands.acDocumentSplit, ref window);
+            }
+            catch (ArgumentException e)
+            {
+                Console.WriteLine("EndWindow(acDocumentSplit, " + window + ") refused: 0x" + e.HResult.ToString("X8"));
+            }
+            Console.WriteLine("EndWindow(acAddWatermarks, " + window + ") returns "
+                + plugins.EndWindow(acPluginUIDialogsCommands.acAddWatermarks, ref window) + "; open windows " + pluginDialogs.OpenWindows);
+            Console.WriteLine("dialogs shown: " + string.Join(", ", pluginDialogs.Shown));
+            IacApplicationPreferences preferences = (IacApplicationPreferences)plugins;
+            Console.WriteLine("cast to IacApplicationPreferences: same dialogs: "
+                + ReferenceEquals(Server.StandIn<PluginUIDialogs>(preferences), pluginDialogs));
         }
     }
 }

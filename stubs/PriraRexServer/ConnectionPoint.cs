@@ -107,7 +107,11 @@ namespace PriraRexServer
             ppCP = point.Pointer;
         }
 
-        /// <summary>The advised sinks through the event interface, in the order they were advised.</summary>
-        protected IEnumerable<T> Sinks<T>() => point.Sinks.Cast<T>();
+        /// <summary>Calls every advised sink through the event interface, in the order they were advised.</summary>
+        protected void Raise<T>(Action<T> call)
+        {
+            foreach (T sink in point.Sinks)
+                call(sink);
+        }
     }
 }

@@ -10,8 +10,6 @@ namespace PriraRexServer
     /// </summary>
     internal sealed class Entries<T>
     {
-        internal const int E_INVALIDARG = unchecked((int)0x80070057);
-
         private readonly SortedDictionary<int, T> items = new SortedDictionary<int, T>();
         private int lastId;
 
@@ -30,6 +28,6 @@ namespace PriraRexServer
 
         public IEnumerable<T> Values => items.Values;
 
-        private static COMException Unknown(int id) => new COMException("No entry has the id " + id + ".", E_INVALIDARG);
+        private static COMException Unknown(int id) => new COMException("No entry has the id " + id + ".", Server.E_INVALIDARG);
     }
 }

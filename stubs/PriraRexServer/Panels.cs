@@ -39,11 +39,8 @@ namespace PriraRexServer
 
         public void CollapseAll() => Expanded = false;
 
-        public void RaiseSizeToZero()
-        {
-            foreach (_IacBookmarkCtrlEvents sink in Sinks<_IacBookmarkCtrlEvents>())
-                sink.SizeToZero();
-        }
+        public void RaiseSizeToZero() =>
+            Raise<_IacBookmarkCtrlEvents>(sink => sink.SizeToZero());
     }
 
     /// <summary>
@@ -77,42 +74,34 @@ namespace PriraRexServer
 
         public int RaiseThumbActivated(int page, int Continue)
         {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.ThumbActivated(page, ref Continue);
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.ThumbActivated(page, ref Continue));
             return Continue;
         }
 
         public int RaiseDeleteSelectedPages(int Continue)
         {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.DeleteSelectedPages(ref Continue);
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.DeleteSelectedPages(ref Continue));
             return Continue;
         }
 
-        public void RaiseThumbSelected(int page)
-        {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.ThumbSelected(page);
-        }
+        public void RaiseThumbSelected(int page) =>
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.ThumbSelected(page));
 
         public int RaiseShowMessage(acThumbnailCtrlShowMsgConsts message, int ShowDefault)
         {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.ShowMessage(message, ref ShowDefault);
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.ShowMessage(message, ref ShowDefault));
             return ShowDefault;
         }
 
         public int RaiseProcessingProgress(int TotalSteps, int CurrentStep, int Continue)
         {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.ProcessingProgress(TotalSteps, CurrentStep, ref Continue);
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.ProcessingProgress(TotalSteps, CurrentStep, ref Continue));
             return Continue;
         }
 
         public int RaiseContextSensitiveMenu(int xPos, int yPos, int Continue)
         {
-            foreach (_IacThumbnailCtrlEvents sink in Sinks<_IacThumbnailCtrlEvents>())
-                sink.ContextSensitiveMenu(xPos, yPos, ref Continue);
+            Raise<_IacThumbnailCtrlEvents>(sink => sink.ContextSensitiveMenu(xPos, yPos, ref Continue));
             return Continue;
         }
     }
@@ -146,22 +135,19 @@ namespace PriraRexServer
 
         public int RaiseLayerActivated(int Continue)
         {
-            foreach (_IacLayersCtrlEvents sink in Sinks<_IacLayersCtrlEvents>())
-                sink.LayerActivated(ref Continue);
+            Raise<_IacLayersCtrlEvents>(sink => sink.LayerActivated(ref Continue));
             return Continue;
         }
 
         public int RaiseShowMessage(acLayersCtrlShowMsgConsts message, int ShowDefault)
         {
-            foreach (_IacLayersCtrlEvents sink in Sinks<_IacLayersCtrlEvents>())
-                sink.ShowMessage(message, ref ShowDefault);
+            Raise<_IacLayersCtrlEvents>(sink => sink.ShowMessage(message, ref ShowDefault));
             return ShowDefault;
         }
 
         public int RaiseContextSensitiveMenu(int xPos, int yPos, int Continue)
         {
-            foreach (_IacLayersCtrlEvents sink in Sinks<_IacLayersCtrlEvents>())
-                sink.ContextSensitiveMenu(xPos, yPos, ref Continue);
+            Raise<_IacLayersCtrlEvents>(sink => sink.ContextSensitiveMenu(xPos, yPos, ref Continue));
             return Continue;
         }
     }
@@ -179,23 +165,14 @@ namespace PriraRexServer
 
         public int Closing() => ClosingResult;
 
-        public void RaiseOpeningChildDialog()
-        {
-            foreach (_IacPropCtrlEvents sink in Sinks<_IacPropCtrlEvents>())
-                sink.OpeningChildDialog();
-        }
+        public void RaiseOpeningChildDialog() =>
+            Raise<_IacPropCtrlEvents>(sink => sink.OpeningChildDialog());
 
-        public void RaiseClosingChildDialog()
-        {
-            foreach (_IacPropCtrlEvents sink in Sinks<_IacPropCtrlEvents>())
-                sink.ClosingChildDialog();
-        }
+        public void RaiseClosingChildDialog() =>
+            Raise<_IacPropCtrlEvents>(sink => sink.ClosingChildDialog());
 
-        public void RaiseSelectedObjectChanged()
-        {
-            foreach (_IacPropCtrlEvents sink in Sinks<_IacPropCtrlEvents>())
-                sink.SelectedObjectChanged();
-        }
+        public void RaiseSelectedObjectChanged() =>
+            Raise<_IacPropCtrlEvents>(sink => sink.SelectedObjectChanged());
     }
 
     /// <summary>

@@ -15,6 +15,8 @@ namespace PriraRexServer
     /// </summary>
     public static class Server
     {
+        internal const int E_INVALIDARG = unchecked((int)0x80070057);
+
         private static readonly ConditionalWeakTable<object, Dictionary<Type, object>> providers =
             new ConditionalWeakTable<object, Dictionary<Type, object>>();
 
@@ -34,6 +36,10 @@ namespace PriraRexServer
                 table[typeof(acPropCtrlClass)] = Creates(() => new PropCtrl());
                 table[typeof(acThumbnailCtrlClass)] = Creates(() => new ThumbnailCtrl());
                 table[typeof(acLayersCtrlClass)] = Creates(() => new LayersCtrl());
+                table[typeof(acPropertiesDlgClass)] = Creates(() => new PropertiesDlg());
+                table[typeof(acDocSettingsDlgClass)] = Creates(() => new DocSettingsDlg());
+                table[typeof(acGridUnitsDlgClass)] = Creates(() => new GridUnitsDlg());
+                table[typeof(acPluginUIDialogsClass)] = Creates(() => new PluginUIDialogs());
             }
         }
 
