@@ -496,10 +496,26 @@ namespace PriraRex {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// Only suppresses finalization. Advises made by add_ stay in place until matching remove_
-        /// calls unadvise them.
+        /// Unadvises every sink still advised and releases the connection point, then suppresses
+        /// finalization. A later add_ looks the connection point up again.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if ((0 < count)) {
+                        do  {
+                            this.m_ConnectionPoint.Unadvise(((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index])).m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -760,9 +776,26 @@ namespace PriraRex {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// Does not unadvise; existing subscriptions last until removed.
+        /// Unadvises every sink still advised and releases the connection point, as the thumbnail
+        /// provider does.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if ((0 < count)) {
+                        do  {
+                            this.m_ConnectionPoint.Unadvise(((PriraRex._IacPropCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index])).m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

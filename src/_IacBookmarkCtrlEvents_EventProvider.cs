@@ -134,10 +134,23 @@ namespace PriraRex
         }
 
         /// <summary>
-        /// Runs the finalizer through reflection, then suppresses the later GC run.
+        /// Unadvises every sink still advised and releases the connection point, runs the
+        /// finalizer through reflection, then suppresses the later GC run.
         /// </summary>
+        [MethodImplAttribute(MethodImplOptions.Synchronized)]
         public void Dispose()
         {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (_IacBookmarkCtrlEvents_SinkHelper sinkObject in m_aEventSinkHelpers)
+                {
+                    m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.
+                  ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }

@@ -41,6 +41,11 @@ namespace PriraRex.Tests
             events.SizeToZero -= handler;
             panel.RaiseSizeToZero();
             Assert.Equal(1, calls);
+
+            events.SizeToZero += handler;
+            ((IDisposable)events).Dispose();
+            panel.RaiseSizeToZero();
+            Assert.Equal(1, calls);
         }
 
         [Fact]
@@ -67,6 +72,12 @@ namespace PriraRex.Tests
             Assert.Equal(0, panel.RaiseDeleteSelectedPages(1));
             events.DeleteSelectedPages -= refuse;
             Assert.Equal(1, panel.RaiseDeleteSelectedPages(1));
+
+            int ownReferences = panel.ConnectionPointReferences;
+            events.DeleteSelectedPages += refuse;
+            ((IDisposable)events).Dispose();
+            Assert.Equal(1, panel.RaiseDeleteSelectedPages(1));
+            Assert.Equal(ownReferences, panel.ConnectionPointReferences);
         }
 
         [Fact]
@@ -89,6 +100,10 @@ namespace PriraRex.Tests
             Assert.Equal(40, panel.RaiseContextSensitiveMenu(5, 8, 1));
             events.ContextSensitiveMenu -= menu;
             Assert.Equal(1, panel.RaiseContextSensitiveMenu(5, 8, 1));
+
+            events.ContextSensitiveMenu += menu;
+            ((IDisposable)events).Dispose();
+            Assert.Equal(1, panel.RaiseContextSensitiveMenu(5, 8, 1));
         }
 
         [Fact]
@@ -101,6 +116,7 @@ namespace PriraRex.Tests
 
             List<string> received = new List<string>();
             _IacPropCtrlEvents_Event events = Server.Events<_IacPropCtrlEvents_Event>(properties);
+            int ownReferences = control.ConnectionPointReferences;
             events.OpeningChildDialog += () => received.Add("opening");
             events.ClosingChildDialog += () => received.Add("closing");
             events.SelectedObjectChanged += () => received.Add("changed");
@@ -108,6 +124,11 @@ namespace PriraRex.Tests
             control.RaiseOpeningChildDialog();
             control.RaiseClosingChildDialog();
             Assert.Equal(new[] { "changed", "opening", "closing" }, received);
+
+            ((IDisposable)events).Dispose();
+            control.RaiseSelectedObjectChanged();
+            Assert.Equal(3, received.Count);
+            Assert.Equal(ownReferences, control.ConnectionPointReferences);
         }
 
         [Fact]
