@@ -54,6 +54,7 @@ namespace Example
             formatter.Remove(numbers);
             Console.WriteLine("after Remove(Numbers), EnumCategories: " + formatter.EnumCategories());
         }
+
         private static void Bookmarks(HostControl host)
         {
             Console.WriteLine("== Bookmarks panel");

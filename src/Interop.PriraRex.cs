@@ -502,14 +502,8 @@ namespace PriraRex {
         public void Dispose() {
             lock (this) {
                 if ((this.m_ConnectionPoint != null)) {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if ((0 < count)) {
-                        do  {
-                            this.m_ConnectionPoint.Unadvise(((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index])).m_dwCookie);
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                    foreach (PriraRex._IacThumbnailCtrlEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
@@ -782,14 +776,8 @@ namespace PriraRex {
         public void Dispose() {
             lock (this) {
                 if ((this.m_ConnectionPoint != null)) {
-                    int count = this.m_aEventSinkHelpers.Count;
-                    int index = 0;
-                    if ((0 < count)) {
-                        do  {
-                            this.m_ConnectionPoint.Unadvise(((PriraRex._IacPropCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index])).m_dwCookie);
-                            index = (index + 1);
-                        }
-                        while ((index < count));
+                    foreach (PriraRex._IacPropCtrlEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
