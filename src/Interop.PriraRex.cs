@@ -81,31 +81,30 @@ namespace PriraRex {
         /// The enum value is forwarded as received, and pResult follows the same rule as the other
         /// ref results.
         /// </summary>
-        public void ShowMessage(PriraRex.acThumbnailCtrlShowMsgConsts p_WPARAM, ref int pResult) {
+        public void ShowMessage(PriraRex.acThumbnailCtrlShowMsgConsts message, ref int pResult) {
             if ((m_ShowMessageDelegate != null)) {
-                m_ShowMessageDelegate(p_WPARAM, ref pResult);
+                m_ShowMessageDelegate(message, ref pResult);
                 return;
             }
         }
         
         /// <summary>
-        /// progress and total are forwarded unchanged, with no range check, so a handler computing
-        /// a ratio must handle total being 0 itself.
+        /// TotalSteps and CurrentStep are forwarded unchanged, with no range check, so a handler
+        /// computing a ratio must handle TotalSteps being 0 itself.
         /// </summary>
-        public void ProcessingProgress(int progress, int total, ref int pResult) {
+        public void ProcessingProgress(int TotalSteps, int CurrentStep, ref int pResult) {
             if ((m_ProcessingProgressDelegate != null)) {
-                m_ProcessingProgressDelegate(progress, total, ref pResult);
+                m_ProcessingProgressDelegate(TotalSteps, CurrentStep, ref pResult);
                 return;
             }
         }
         
         /// <summary>
-        /// idButton and flags are forwarded as received, and pResult is unchanged without a
-        /// handler.
+        /// xPos and yPos are forwarded as received, and pResult is unchanged without a handler.
         /// </summary>
-        public void ContextSensitiveMenu(int idButton, int flags, ref int pResult) {
+        public void ContextSensitiveMenu(int xPos, int yPos, ref int pResult) {
             if ((m_ContextSensitiveMenuDelegate != null)) {
-                m_ContextSensitiveMenuDelegate(idButton, flags, ref pResult);
+                m_ContextSensitiveMenuDelegate(xPos, yPos, ref pResult);
                 return;
             }
         }
@@ -152,7 +151,7 @@ namespace PriraRex {
             // Interface ID of the control's outgoing event interface. Guid(byte[]) needs exactly
             // 16 bytes and reads the first three fields little-endian, so this byte order differs
             // from the usual string form.
-            System.Guid IID_IThinThumbnailCtrlEvents = new System.Guid(new byte[] {
+            System.Guid IID_IacThumbnailCtrlEvents = new System.Guid(new byte[] {
                         192,
                         49,
                         32,
@@ -171,7 +170,7 @@ namespace PriraRex {
                         114});
             // If the container has no connection point for this ID, the call throws.
             // m_ConnectionPoint then stays null and the next add_ tries Init again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_IThinThumbnailCtrlEvents, out pCP);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_IacThumbnailCtrlEvents, out pCP);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
             // A new list replaces any earlier one. Init only runs while m_ConnectionPoint is null,
             // and every path that clears it also clears the list.

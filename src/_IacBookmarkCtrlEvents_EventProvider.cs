@@ -54,12 +54,12 @@ namespace PriraRex
         {
             IConnectionPoint pCP = null;
 
-            Guid tmp = new Guid(new byte[] {
+            Guid IID_IacBookmarkCtrlEvents = new Guid(new byte[] {
                 0x27, 0xaf, 0x98, 0x5b, 0x15, 0xdd, 0x5d, 0x49, 0xb1, 0x60, 0x94, 0xd9,
                 0xf6, 0x64, 0x6b, 0x73});
 
             m_ConnectionPointContainer.FindConnectionPoint(
-              ref tmp, out pCP);
+              ref IID_IacBookmarkCtrlEvents, out pCP);
             m_ConnectionPoint = (IConnectionPoint)pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
@@ -94,26 +94,26 @@ namespace PriraRex
           (_IacBookmarkCtrlEvents_SizeToZeroEventHandler
                handler)
         {
-            int icturn;
-            int ic;
+            int count;
+            int index;
             _IacBookmarkCtrlEvents_SinkHelper sinkObject;
 
             if ((m_aEventSinkHelpers != null))
             {
-                icturn = m_aEventSinkHelpers.Count;
+                count = m_aEventSinkHelpers.Count;
 
-                for (ic = 0; ic < icturn; ic++)
+                for (index = 0; index < count; index++)
                 {
                     sinkObject = (_IacBookmarkCtrlEvents_SinkHelper)
-                      m_aEventSinkHelpers[ic];
+                      m_aEventSinkHelpers[index];
                     if ((((sinkObject.m_SizeToZeroDelegate != null)
                                 && sinkObject.m_SizeToZeroDelegate.Equals
                                 (handler))
                                 ? 1 : 0) != 0)
                     {
-                        m_aEventSinkHelpers.RemoveAt(ic);
+                        m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
-                        if ((icturn > 1))
+                        if ((count > 1))
                         {
                             break;
                         }

@@ -30,14 +30,14 @@ namespace PriraRex
             IConnectionPoint pCP = null;
 
             // The connection point is looked up by the interface id built from these 16 bytes.
-            Guid tmp = new Guid(new byte[] {
+            Guid IID_IacLayersCtrlEvents = new Guid(new byte[] {
                 0x18, 0x7b, 0xfe, 0xa7, 0x5a, 0xbb, 0xc4, 0x45, 0xa7, 0xff, 0x88, 0xc6,
                 0x5d, 0x0a, 0xf9, 0x2e});
 
             // If the container has no connection point for this id, the call fails with a
             // COMException and nothing is stored.
             m_ConnectionPointContainer.FindConnectionPoint(
-              ref tmp, out pCP);
+              ref IID_IacLayersCtrlEvents, out pCP);
             m_ConnectionPoint = (IConnectionPoint)pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
@@ -78,18 +78,18 @@ namespace PriraRex
           (_IacLayersCtrlEvents_LayerActivatedEventHandler
                handler)
         {
-            int icturn;
-            int ic;
+            int count;
+            int index;
             _IacLayersCtrlEvents_SinkHelper sinkObject;
 
             if ((m_aEventSinkHelpers != null))
             {
-                icturn = m_aEventSinkHelpers.Count;
+                count = m_aEventSinkHelpers.Count;
 
-                for (ic = 0; ic < icturn; ic++)
+                for (index = 0; index < count; index++)
                 {
                     sinkObject = (_IacLayersCtrlEvents_SinkHelper)
-                      m_aEventSinkHelpers[ic];
+                      m_aEventSinkHelpers[index];
                     // Delegate equality compares target and method, so a new delegate over the
                     // same method and object still matches.
                     if ((((sinkObject.m_LayerActivatedDelegate != null)
@@ -97,13 +97,13 @@ namespace PriraRex
                                 (handler))
                                 ? 1 : 0) != 0)
                     {
-                        // icturn is the count taken before removal. The loop always breaks right
-                        // after a removal, so the shifted indices are never read.
-                        m_aEventSinkHelpers.RemoveAt(ic);
+                        // count was taken before removal. The loop always breaks right after a
+                        // removal, so the shifted indices are never read.
+                        m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
                         // Other sinks, possibly for other events, still use the connection point,
                         // so it stays open.
-                        if ((icturn > 1))
+                        if ((count > 1))
                         {
                             break;
                         }
@@ -150,26 +150,26 @@ namespace PriraRex
           (_IacLayersCtrlEvents_ShowMessageEventHandler
                handler)
         {
-            int icturn;
-            int ic;
+            int count;
+            int index;
             _IacLayersCtrlEvents_SinkHelper sinkObject;
 
             if ((m_aEventSinkHelpers != null))
             {
-                icturn = m_aEventSinkHelpers.Count;
+                count = m_aEventSinkHelpers.Count;
 
-                for (ic = 0; ic < icturn; ic++)
+                for (index = 0; index < count; index++)
                 {
                     sinkObject = (_IacLayersCtrlEvents_SinkHelper)
-                      m_aEventSinkHelpers[ic];
+                      m_aEventSinkHelpers[index];
                     if ((((sinkObject.m_ShowMessageDelegate != null)
                                 && sinkObject.m_ShowMessageDelegate.Equals
                                 (handler))
                                 ? 1 : 0) != 0)
                     {
-                        m_aEventSinkHelpers.RemoveAt(ic);
+                        m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
-                        if ((icturn > 1))
+                        if ((count > 1))
                         {
                             break;
                         }
@@ -214,26 +214,26 @@ namespace PriraRex
           (_IacLayersCtrlEvents_ContextSensitiveMenuEventHandler
                handler)
         {
-            int icturn;
-            int ic;
+            int count;
+            int index;
             _IacLayersCtrlEvents_SinkHelper sinkObject;
 
             if ((m_aEventSinkHelpers != null))
             {
-                icturn = m_aEventSinkHelpers.Count;
+                count = m_aEventSinkHelpers.Count;
 
-                for (ic = 0; ic < icturn; ic++)
+                for (index = 0; index < count; index++)
                 {
                     sinkObject = (_IacLayersCtrlEvents_SinkHelper)
-                      m_aEventSinkHelpers[ic];
+                      m_aEventSinkHelpers[index];
                     if ((((sinkObject.m_ContextSensitiveMenuDelegate != null)
                                 && sinkObject.m_ContextSensitiveMenuDelegate.Equals
                                 (handler))
                                 ? 1 : 0) != 0)
                     {
-                        m_aEventSinkHelpers.RemoveAt(ic);
+                        m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
-                        if ((icturn > 1))
+                        if ((count > 1))
                         {
                             break;
                         }
