@@ -171,7 +171,7 @@ namespace PriraRex {
             // If the container has no connection point for this ID, the call throws.
             // m_ConnectionPoint then stays null and the next add_ tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_IacThumbnailCtrlEvents, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A new list replaces any earlier one. Init only runs while m_ConnectionPoint is null,
             // and every path that clears it also clears the list.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -222,7 +222,7 @@ namespace PriraRex {
                             // has only one non-null delegate, so the null check skips helpers
                             // added for other events.
                             if (((helper.m_ThumbActivatedDelegate != null) 
-                                        && (helper.m_ThumbActivatedDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ThumbActivatedDelegate.Equals(oldDelegate)))) {
                                 // The helper is taken out of the list before Unadvise runs. An
                                 // exception from Unadvise therefore leaves this method with the
                                 // helper already gone from the list.
@@ -282,7 +282,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacThumbnailCtrlEvents_SinkHelper helper = ((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_DeleteSelectedPagesDelegate != null) 
-                                        && (helper.m_DeleteSelectedPagesDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_DeleteSelectedPagesDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -329,7 +329,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacThumbnailCtrlEvents_SinkHelper helper = ((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_ThumbSelectedDelegate != null) 
-                                        && (helper.m_ThumbSelectedDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ThumbSelectedDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -376,7 +376,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacThumbnailCtrlEvents_SinkHelper helper = ((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_ShowMessageDelegate != null) 
-                                        && (helper.m_ShowMessageDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ShowMessageDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -423,7 +423,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacThumbnailCtrlEvents_SinkHelper helper = ((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_ProcessingProgressDelegate != null) 
-                                        && (helper.m_ProcessingProgressDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ProcessingProgressDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -470,7 +470,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacThumbnailCtrlEvents_SinkHelper helper = ((PriraRex._IacThumbnailCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_ContextSensitiveMenuDelegate != null) 
-                                        && (helper.m_ContextSensitiveMenuDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ContextSensitiveMenuDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -611,7 +611,7 @@ namespace PriraRex {
             // Throws if the container lacks this connection point, leaving m_ConnectionPoint null
             // so the next add_ retries.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_IacPropCtrlEvents, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -645,7 +645,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacPropCtrlEvents_SinkHelper helper = ((PriraRex._IacPropCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_OpeningChildDialogDelegate != null) 
-                                        && (helper.m_OpeningChildDialogDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_OpeningChildDialogDelegate.Equals(oldDelegate)))) {
                                 // The helper leaves the list before Unadvise runs.
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -698,7 +698,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacPropCtrlEvents_SinkHelper helper = ((PriraRex._IacPropCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_ClosingChildDialogDelegate != null) 
-                                        && (helper.m_ClosingChildDialogDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_ClosingChildDialogDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {
@@ -745,7 +745,7 @@ namespace PriraRex {
                         do  {
                             PriraRex._IacPropCtrlEvents_SinkHelper helper = ((PriraRex._IacPropCtrlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_SelectedObjectChangedDelegate != null) 
-                                        && (helper.m_SelectedObjectChangedDelegate.Equals(oldDelegate) != false))) {
+                                        && (helper.m_SelectedObjectChangedDelegate.Equals(oldDelegate)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if ((count <= 1)) {

@@ -60,7 +60,7 @@ namespace PriraRex
 
             m_ConnectionPointContainer.FindConnectionPoint(
               ref IID_IacBookmarkCtrlEvents, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -75,10 +75,9 @@ namespace PriraRex
             _IacBookmarkCtrlEvents_SinkHelper sinkObject = null;
             int dwCookie = 0;
 
-            if (m_ConnectionPoint == null) { Init(); };
+            if (m_ConnectionPoint == null) { Init(); }
 
             sinkObject = new _IacBookmarkCtrlEvents_SinkHelper();
-            dwCookie = 0;
             m_ConnectionPoint.Advise(sinkObject, out dwCookie);
             sinkObject.m_dwCookie = dwCookie;
             sinkObject.m_SizeToZeroDelegate = handler;
@@ -106,10 +105,9 @@ namespace PriraRex
                 {
                     sinkObject = (_IacBookmarkCtrlEvents_SinkHelper)
                       m_aEventSinkHelpers[index];
-                    if ((((sinkObject.m_SizeToZeroDelegate != null)
+                    if ((sinkObject.m_SizeToZeroDelegate != null)
                                 && sinkObject.m_SizeToZeroDelegate.Equals
                                 (handler))
-                                ? 1 : 0) != 0)
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);

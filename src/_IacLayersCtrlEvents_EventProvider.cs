@@ -38,7 +38,7 @@ namespace PriraRex
             // COMException and nothing is stored.
             m_ConnectionPointContainer.FindConnectionPoint(
               ref IID_IacLayersCtrlEvents, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -56,10 +56,9 @@ namespace PriraRex
 
             // Every call makes its own sink and advisory, so adding the same handler twice needs
             // two removes.
-            if (m_ConnectionPoint == null) { Init(); };
+            if (m_ConnectionPoint == null) { Init(); }
 
             sinkObject = new _IacLayersCtrlEvents_SinkHelper();
-            dwCookie = 0;
             // Advise runs before the sink is stored. If it throws, the list is left unchanged.
             m_ConnectionPoint.Advise(sinkObject, out dwCookie);
             // Unadvise needs this cookie later to detach exactly this sink.
@@ -92,10 +91,9 @@ namespace PriraRex
                       m_aEventSinkHelpers[index];
                     // Delegate equality compares target and method, so a new delegate over the
                     // same method and object still matches.
-                    if ((((sinkObject.m_LayerActivatedDelegate != null)
+                    if ((sinkObject.m_LayerActivatedDelegate != null)
                                 && sinkObject.m_LayerActivatedDelegate.Equals
                                 (handler))
-                                ? 1 : 0) != 0)
                     {
                         // count was taken before removal. The loop always breaks right after a
                         // removal, so the shifted indices are never read.
@@ -131,10 +129,9 @@ namespace PriraRex
             _IacLayersCtrlEvents_SinkHelper sinkObject = null;
             int dwCookie = 0;
 
-            if (m_ConnectionPoint == null) { Init(); };
+            if (m_ConnectionPoint == null) { Init(); }
 
             sinkObject = new _IacLayersCtrlEvents_SinkHelper();
-            dwCookie = 0;
             m_ConnectionPoint.Advise(sinkObject, out dwCookie);
             sinkObject.m_dwCookie = dwCookie;
             sinkObject.m_ShowMessageDelegate = handler;
@@ -162,10 +159,9 @@ namespace PriraRex
                 {
                     sinkObject = (_IacLayersCtrlEvents_SinkHelper)
                       m_aEventSinkHelpers[index];
-                    if ((((sinkObject.m_ShowMessageDelegate != null)
+                    if ((sinkObject.m_ShowMessageDelegate != null)
                                 && sinkObject.m_ShowMessageDelegate.Equals
                                 (handler))
-                                ? 1 : 0) != 0)
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
@@ -195,10 +191,9 @@ namespace PriraRex
             _IacLayersCtrlEvents_SinkHelper sinkObject = null;
             int dwCookie = 0;
 
-            if (m_ConnectionPoint == null) { Init(); };
+            if (m_ConnectionPoint == null) { Init(); }
 
             sinkObject = new _IacLayersCtrlEvents_SinkHelper();
-            dwCookie = 0;
             m_ConnectionPoint.Advise(sinkObject, out dwCookie);
             sinkObject.m_dwCookie = dwCookie;
             sinkObject.m_ContextSensitiveMenuDelegate = handler;
@@ -226,10 +221,9 @@ namespace PriraRex
                 {
                     sinkObject = (_IacLayersCtrlEvents_SinkHelper)
                       m_aEventSinkHelpers[index];
-                    if ((((sinkObject.m_ContextSensitiveMenuDelegate != null)
+                    if ((sinkObject.m_ContextSensitiveMenuDelegate != null)
                                 && sinkObject.m_ContextSensitiveMenuDelegate.Equals
                                 (handler))
-                                ? 1 : 0) != 0)
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
