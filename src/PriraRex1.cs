@@ -12,8 +12,8 @@ namespace PriraRex
     /// </summary>
     [ComImportAttribute()]
     [GuidAttribute("308DB383-226E-4247-B084-D3E79596284D")]
-    [TypeLibTypeAttribute(((short)(4096)))]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IacPropCtrlEvents
     {
         
@@ -51,8 +51,8 @@ namespace PriraRex
     /// </summary>
     [ComImportAttribute()]
     [GuidAttribute("9C2031C0-2DC7-4C33-8EA2-219F2EF8C372")]
-    [TypeLibTypeAttribute(((short)(4096)))]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IacThumbnailCtrlEvents
     {
         
@@ -110,10 +110,10 @@ namespace PriraRex
     public delegate void _IacThumbnailCtrlEvents_ContextSensitiveMenuEventHandler([InAttribute()] int xPos, [InAttribute()] int yPos, [InAttribute()] [OutAttribute()] ref int Continue);
     
     /// <summary>
-    /// ClassInterface(0) means no class interface is generated, so callers go through the
+    /// ClassInterfaceType.None means no class interface is generated, so callers go through the
     /// implemented interfaces. The Guid is the CLSID used for activation and must not change.
     /// </summary>
-    [ClassInterfaceAttribute(((short)(0)))]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [GuidAttribute("591FB06F-1EEB-4C9C-8C3A-ACA84FAE477F")]
     [ComImportAttribute()]
     public class acCategoryClass : IacCategory, acCategory, System.Collections.IEnumerable
@@ -151,11 +151,11 @@ namespace PriraRex
     }
     
     /// <summary>
-    /// TypeLibType 2 is the creatable flag, so the class can be instantiated with new. DispIds are
+    /// FCanCreate is the creatable flag, so the class can be instantiated with new. DispIds are
     /// numbered per class and are not shared with acCategoryClass.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
-    [ClassInterfaceAttribute(((short)(0)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [GuidAttribute("816F7E96-8C4D-4E9C-ACF0-088C2F3505C4")]
     [ComImportAttribute()]
     public class acFormatterClass : IacFormatter, acFormatter, System.Collections.IEnumerable
@@ -194,8 +194,8 @@ namespace PriraRex
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
     
-    [TypeLibTypeAttribute(((short)(2)))]
-    [ClassInterfaceAttribute(((short)(0)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [GuidAttribute("AA4B6D08-6252-4080-819A-3BDE87080668")]
     [ComImportAttribute()]
     public class acStatusCtrlClass : IacStatusCtrl, acStatusCtrl
@@ -216,8 +216,8 @@ namespace PriraRex
     /// The source-interface string is a null-separated list ended by a double null. The names must
     /// be fully qualified and match the event interface exactly, or events are never connected.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
-    [ClassInterfaceAttribute(((short)(0)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [GuidAttribute("B12592F0-6748-46E2-BCC8-38788B852506")]
     [ComSourceInterfacesAttribute("PriraRex._IacBookmarkCtrlEvents\0\0")]
     [ComImportAttribute()]
@@ -232,7 +232,7 @@ public class acBookmarkCtrlClass : IacBookmarkCtrl, acBookmarkCtrl, _IacBookmark
     /// <summary>
     /// Variant-typed counterpart of Initialize, with its own DispId.
     /// </summary>
-    [DispIdAttribute(0x3), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(3), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void InitializeV([In()] [MarshalAs(UnmanagedType.Struct)] object Var);
     
     [DispIdAttribute(7), MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -244,9 +244,9 @@ public class acBookmarkCtrlClass : IacBookmarkCtrl, acBookmarkCtrl, _IacBookmark
     public virtual extern event _IacBookmarkCtrlEvents_SizeToZeroEventHandler SizeToZero;
 }
 
-[TypeLibTypeAttribute(((short)(2)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 [ComSourceInterfacesAttribute("PriraRex._IacPropCtrlEvents\0\0")]
-[ClassInterfaceAttribute(((short)(0)))]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [GuidAttribute("302D8D00-3D56-42FB-A979-954C7D9AC4C5")]
 [ComImportAttribute()]
 public class acPropCtrlClass : IacPropCtrl, acPropCtrl, _IacPropCtrlEvents_Event {
@@ -261,9 +261,9 @@ public class acPropCtrlClass : IacPropCtrl, acPropCtrl, _IacPropCtrlEvents_Event
     public virtual extern event _IacPropCtrlEvents_SelectedObjectChangedEventHandler SelectedObjectChanged;
 }
 
-[TypeLibTypeAttribute(((short)(2)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 [ComSourceInterfacesAttribute("PriraRex._IacThumbnailCtrlEvents\0\0")]
-[ClassInterfaceAttribute(((short)(0)))]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [GuidAttribute("560395C7-50BB-4B91-971B-B7432D935AA6")]
 [ComImportAttribute()]
 public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumbnailCtrlEvents_Event {
@@ -274,7 +274,7 @@ public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumb
     [DispIdAttribute(2), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void Reset();
     
-    [DispIdAttribute(0x3), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(3), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void ScrollPageThumbIntoView([In()] int page);
     
     [DispIdAttribute(7), MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -283,7 +283,7 @@ public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumb
     /// <summary>
     /// settingsToChange uses acThumbnailCtrlSettings values. The int enabled is sent as given.
     /// </summary>
-    [DispIdAttribute(0xa), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(10), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void SettingsChange([In()] int enabled, [In()] [ComAliasName("PriraRex.acThumbnailCtrlSettings")] acThumbnailCtrlSettings settingsToChange);
     
     public virtual extern event _IacThumbnailCtrlEvents_ThumbActivatedEventHandler ThumbActivated;
@@ -299,10 +299,10 @@ public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumb
     public virtual extern event _IacThumbnailCtrlEvents_ContextSensitiveMenuEventHandler ContextSensitiveMenu;
 }
 
-[ClassInterfaceAttribute(((short)(0)))]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [GuidAttribute("CC8649C0-24F7-483B-8F09-505077C23D94")]
 [ComSourceInterfacesAttribute("PriraRex._IacLayersCtrlEvents\0\0")]
-[TypeLibTypeAttribute(((short)(2)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 [ComImportAttribute()]
 public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEvents_Event {
     
@@ -312,7 +312,7 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     [DispIdAttribute(2), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void Refresh();
     
-    [DispIdAttribute(0x3), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(3), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void Reset();
     
     [DispIdAttribute(8), MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -329,8 +329,8 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
 }
 
 [GuidAttribute("F7C96B43-3F7A-403B-87CA-646D629C45BA")]
-[TypeLibTypeAttribute(((short)(2)))]
-[ClassInterfaceAttribute(((short)(0)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [ComImportAttribute()]
     public class acPropertiesDlgClass : IacPropertiesDlg, acPropertiesDlg {
     
@@ -340,7 +340,7 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     [DispIdAttribute(2), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void DoModal([MarshalAs(UnmanagedType.Struct)] object hWndParent);
     
-    [DispIdAttribute(0x3), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(3), MethodImplAttribute(MethodImplOptions.InternalCall)]
     public virtual extern void DoModeless([MarshalAs(UnmanagedType.Struct)] object hWndParent);
     
     [DispIdAttribute(6), MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -353,9 +353,9 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     public virtual extern void AddObject([MarshalAs(UnmanagedType.BStr)] string Name);
 }
 
-[TypeLibTypeAttribute(((short)(2)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 [GuidAttribute("C176F8FB-F1E9-460B-9C41-E34493FF1C45")]
-[ClassInterfaceAttribute(((short)(0)))]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [ComImportAttribute()]
     public class acDocSettingsDlgClass : IacDocSettingsDlg, acDocSettingsDlg {
     
@@ -366,9 +366,9 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.IDispatch)] object pPDFCreactiveX);
 }
 
-[TypeLibTypeAttribute(((short)(2)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 [GuidAttribute("D153159E-EE13-475E-94EA-47FB0E82FCDD")]
-[ClassInterfaceAttribute(((short)(0)))]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [ComImportAttribute()]
     public class acGridUnitsDlgClass : IacGridUnitsDlg, acGridUnitsDlg {
     
@@ -381,8 +381,8 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
 /// the same instance.
 /// </summary>
 [GuidAttribute("4F765042-5F64-4EE2-AD5C-EDC18E69F8C2")]
-[TypeLibTypeAttribute(((short)(2)))]
-[ClassInterfaceAttribute(((short)(0)))]
+[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+[ClassInterfaceAttribute(ClassInterfaceType.None)]
 [ComImportAttribute()]
     public class acPluginUIDialogsClass : IacPluginUIDialogs, acPluginUIDialogs, IacApplicationPreferences {
     
@@ -404,7 +404,7 @@ public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEven
     [return: MarshalAs(UnmanagedType.Struct)]
     public virtual extern object ShowWindow([In()] [ComAliasName("PriraRex.acPluginUIDialogsCommands")] acPluginUIDialogsCommands dialogID, [In()] [Out()] ref int hWnd, [In()] [MarshalAs(UnmanagedType.Struct)] ref object dataIn);
     
-    [DispIdAttribute(0xa), MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispIdAttribute(10), MethodImplAttribute(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Struct)]
     public virtual extern object EndWindow([In()] [ComAliasName("PriraRex.acPluginUIDialogsCommands")] acPluginUIDialogsCommands dialogID, [In()] ref int hWnd);
 }

@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 
 namespace PriraRex
 {
-    [TypeLibType(4096)]
-    [InterfaceType(2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("5B98AF27-DD15-495D-B160-94D9F6646B73")]
     [ComImport]
     public interface _IacBookmarkCtrlEvents

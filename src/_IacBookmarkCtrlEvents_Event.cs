@@ -7,7 +7,7 @@ namespace PriraRex
     /// connects a handler to the control's connection point.
     /// </summary>
     [ComEventInterface(typeof(_IacBookmarkCtrlEvents), typeof(_IacBookmarkCtrlEvents_EventProvider))]
-    [TypeLibType(16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _IacBookmarkCtrlEvents_Event
     {

@@ -4,9 +4,9 @@ using System.Runtime.InteropServices;
 
 namespace PriraRex
 {
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("A7FE7B18-BB5A-45C4-A7FF-88C65D0AF92E")]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _IacLayersCtrlEvents
     {
